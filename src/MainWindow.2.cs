@@ -1,0 +1,544 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using iTextSharp.text.pdf;
+
+namespace EMLConverterWizard
+{
+	public partial class MainWindow : Form
+	{
+		private void ExtractEmbeddedFile(PdfReader reader, PdfString entryName, PdfDictionary fileSpec, string outputFolder)
+		{
+			try{
+				PdfDictionary embeddedFiles = fileSpec.GetAsDict(PdfName.EF);
+				string targetFolder = string.Empty;
+				string name = entryName.ToUnicodeString();
+				// Entries whose name starts with the prefix read from the string table carry a
+				// numeric folder id between the first character and the first '>'. With a name of
+				// the form "<12>file", characters 1 to 10 are parsed and give 12.
+				if(name.StartsWith(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7147))){
+					int closing = name.IndexOf('>');
+					if(closing > 0){
+						// Convert.ToInt32 throws on non-numeric text between the delimiters. The
+						// outer catch then skips this whole entry, so nothing is written for it.
+						int folderId = Convert.ToInt32(name.Substring(1, closing - 1));
+						// The two lists are parallel: the id at index n maps to the folder path at
+						// the same index. Only the first match is used.
+						for(int n=0; n<cccfae9b92f26fe1d256574dd0a417226.Count; n++){
+							if(folderId == cccfae9b92f26fe1d256574dd0a417226[n]){
+								targetFolder = ceb977c0d230e98ad8113e407433ff05e[n];
+								break;
+							}
+						}
+					}
+				}
+				// When no folder id matched, the file goes straight into the per-portfolio output
+				// folder. Either way a separator is appended before the file name.
+				if(targetFolder.Length > 0)
+					targetFolder += A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144);
+				else
+					targetFolder = outputFolder + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144);
+				// Each key of the EF dictionary is looked up again in the file specification to
+				// get the stored file name. Path.GetFileName drops any directory part, so the
+				// write stays inside the target folder.
+				foreach(PdfName key in embeddedFiles.Keys){
+					PRStream stream = (PRStream)PdfReader.GetPdfObject(embeddedFiles.GetAsIndirectObject(key));
+					string fileName = Path.GetFileName(fileSpec.GetAsString(key).ToString());
+					// FileMode.Create overwrites an existing file, so two attachments with the
+					// same name in one folder leave only the last one.
+					using(FileStream output = new FileStream(targetFolder + fileName, FileMode.Create)){
+						byte[] bytes = PdfReader.GetStreamBytes(stream);
+						output.Write(bytes, 0, bytes.Length);
+					}
+				}
+			}
+			catch{
+			}
+		}
+
+		private void SetAsposeLicense()
+		{
+			try{
+				string encoded = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7150);
+				byte[] raw = Convert.FromBase64String(encoded);
+				string text = System.Text.Encoding.UTF8.GetString(raw);
+				MemoryStream licenseStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text));
+				new Aspose.Pdf.License().SetLicense(licenseStream);
+			}
+			catch{
+			}
+		}
+
+		public void ReadFolderStructure(int num, int iSavingType, string folderPath, string strTreePath, string strCurrentFolder)
+		{
+			try{
+				string sourcePath = strTreePath.ToString();
+				FileAttributes attributes = File.GetAttributes(sourcePath);
+				bool isFile;
+				// If the attribute text contains the marker string, the path is treated as a
+				// folder. Otherwise it counts as a file unless its attributes are exactly
+				// Directory.
+				if(attributes.ToString().IndexOf(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9832)) == -1)
+					isFile = attributes != FileAttributes.Directory;
+				else
+					isFile = false;
+
+				string[] files;
+				if(!isFile){
+					files = Directory.GetFiles(sourcePath, A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9851), SearchOption.TopDirectoryOnly);
+					// For a folder, numbering restarts at 0 for its top-level files. A single file
+					// keeps the number the caller passed in.
+					num = 0;
+				}
+				else{
+					files = new string[] { strTreePath };
+				}
+
+				for(int index=0; index<files.Length; index++){
+					try{
+						strTreePath = files[index];
+						if(!strTreePath.ToLower().EndsWith(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9864)))
+							continue;
+						// This is the cancel flag, checked before each file. Returning here leaves
+						// any earlier output in place.
+						if(c2a4adf2ce9173b279064c296afaf6c20)
+							return;
+
+						c287e959d74f5cd3df4ce8ecec0dafa39(num);
+						num++;
+
+						string fileName = string.Empty;
+						int slash = strTreePath.LastIndexOf('\\');
+						if(slash != -1)
+							fileName = strTreePath.Substring(slash + 1);
+
+						// Each source file gets its own output folder, named after the full file
+						// name including its extension.
+						string outputFolder = folderPath + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144) + fileName;
+						if(!Directory.Exists(outputFolder))
+							Directory.CreateDirectory(outputFolder);
+
+						if(c6a5ef707531222b6c89a7f00756f9a87.Checked){
+							Aspose.Pdf.Document document = new Aspose.Pdf.Document(strTreePath);
+							foreach(Aspose.Pdf.FileSpecification attachment in document.EmbeddedFiles){
+								try{
+									// When the capping flag is set, extraction stops once the
+									// shared counter exceeds 4. The counter runs across all files
+									// in the run, not per document, and it is reset only in
+									// ExtractAllPortfolios.
+									if(c23aa411b1b8c1b9d2c83ac69a25632e8 && c707e208f4baef1ff7afb8a5fc1f53ed9 > 4)
+										break;
+									byte[] content = new byte[attachment.Contents.Length];
+									attachment.Contents.Read(content, 0, content.Length);
+									string attachmentName = Path.GetFileName(attachment.Name);
+									FileStream output = new FileStream(outputFolder + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144) + attachmentName, FileMode.Create);
+									output.Write(content, 0, content.Length);
+									output.Close();
+									c707e208f4baef1ff7afb8a5fc1f53ed9++;
+								}
+								catch{
+								}
+							}
+						}
+						else{
+							// The folder id and folder path lists are shared fields. They are
+							// cleared per document so ids from an earlier portfolio cannot map
+							// into this one.
+							ceb977c0d230e98ad8113e407433ff05e.Clear();
+							cccfae9b92f26fe1d256574dd0a417226.Clear();
+							PdfReader reader = new PdfReader(strTreePath);
+							PdfDictionary catalog = reader.Catalog;
+							PdfDictionary folders = null;
+							try{
+								PdfDictionary collection = catalog.GetAsDict(PdfName.COLLECTION);
+								if(collection != null){
+									// The collection's folder dictionary is handed on together
+									// with the output folder, presumably to fill the id and path
+									// lists read by ExtractEmbeddedFile. It must therefore run
+									// before the embedded file loop. A portfolio without a
+									// collection skips this, and every attachment lands flat in
+									// the output folder.
+									folders = collection.GetAsDict(c2ef34dd39cc4339fa27c1fec0798b6e4);
+									c2b0a744ac9b5d6e60db03260d5fe4a5a(folders, outputFolder);
+								}
+							}
+							catch{
+							}
+							// A document without a Names or EmbeddedFiles entry throws here. The
+							// per-file catch then moves on to the next file.
+							PdfDictionary names = catalog.GetAsDict(PdfName.NAMES);
+							PdfDictionary embedded = names.GetAsDict(PdfName.EMBEDDEDFILES);
+							PdfArray entries = embedded.GetAsArray(PdfName.NAMES);
+							int position = 0;
+							while(position < entries.Size){
+								// This uses the same run-wide cap as the other branch. The counter
+								// is incremented even when ExtractEmbeddedFile fails silently.
+								if(c23aa411b1b8c1b9d2c83ac69a25632e8 && c707e208f4baef1ff7afb8a5fc1f53ed9 > 4)
+									break;
+								// Each name-tree entry takes two array slots, a name string then
+								// its file specification, so the position advances twice per call.
+								// An odd trailing slot is passed as a null dictionary and handled
+								// by the callee's catch.
+								ExtractEmbeddedFile(reader, entries.GetAsString(position++), entries.GetAsDict(position++), outputFolder);
+								c707e208f4baef1ff7afb8a5fc1f53ed9++;
+							}
+						}
+					}
+					catch(Exception){
+					}
+				}
+			}
+			catch{
+			}
+		}
+
+		private void ExtractAllPortfolios()
+		{
+			try{
+				c707e208f4baef1ff7afb8a5fc1f53ed9 = 0;
+				int sourceLength = strSourceDirectory.Length;
+				string previousFolder = string.Empty;
+				int fileNumber = 0;
+
+				for(int index=0; index<srcMboxFiles.Count; index++){
+					try{
+						if(c2a4adf2ce9173b279064c296afaf6c20)
+							break;
+
+						string currentFile = srcMboxFiles[index].ToString();
+						try{
+							if(cd52f804f4cebf3ac83858d48aa8d3618.Length == 0){
+								// The search starts at index 3 to skip a drive root like "C:\".
+								// The source root then becomes the first top-level folder, or the
+								// drive root itself.
+								int separator = currentFile.IndexOf(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144), 3);
+								if(separator != -1)
+									strSourceDirectory = currentFile.Substring(0, separator);
+								else
+									strSourceDirectory = currentFile.Substring(0, 3);
+								sourceLength = strSourceDirectory.Length;
+							}
+						}
+						catch{
+						}
+
+						int position = currentFile.LastIndexOf('\\');
+						if(position != -1){
+							string shortFolder = currentFile.Substring(0, position);
+							// Only the last 40 characters of the folder are kept for display, with
+							// the prefix string in front.
+							if(shortFolder.Length > 40){
+								shortFolder = shortFolder.Remove(0, shortFolder.Length - 40);
+								shortFolder = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(2583) + shortFolder;
+							}
+							c373731e399874e580973889bada1255f = shortFolder;
+						}
+
+						string targetFolder = string.Empty;
+						position = strSourceDirectory.LastIndexOf('\\');
+						if(position != -1){
+							targetFolder = strSourceDirectory.Substring(position + 1);
+							try{
+								targetFolder = c58529d2f31335dc36fc1f0486d175f17.Text + '\\' + targetFolder;
+								if(!Directory.Exists(targetFolder))
+									Directory.CreateDirectory(targetFolder);
+							}
+							catch{
+							}
+						}
+						else{
+							targetFolder = c58529d2f31335dc36fc1f0486d175f17.Text;
+						}
+
+						// This recreates the relative subfolder chain under the output folder, one
+						// segment per iteration. When the last separator is removed, the index
+						// becomes -1 and the loop ends.
+						if(strSourceDirectory != currentFile){
+							string relative = currentFile.Substring(sourceLength + 1);
+							position = strSourceDirectory.LastIndexOf('\\');
+							while(position != -1){
+								position = relative.IndexOf('\\');
+								if(position != -1){
+									string part = relative.Substring(0, position);
+									targetFolder = targetFolder + '\\' + part;
+									if(!Directory.Exists(targetFolder))
+										Directory.CreateDirectory(targetFolder);
+									relative = relative.Remove(0, position + 1);
+								}
+							}
+						}
+
+						int folderEnd = currentFile.LastIndexOf('\\');
+						if(folderEnd != -1){
+							string folder = currentFile.Substring(0, folderEnd);
+							// The file number counts up within one folder and restarts at 1 when
+							// the folder changes. The first file gives 1.
+							if(folder == previousFolder || previousFolder.Length == 0)
+								fileNumber++;
+							else
+								fileNumber = 1;
+							previousFolder = folder;
+						}
+						else{
+							fileNumber = index;
+						}
+
+						ReadFolderStructure(fileNumber, 6, targetFolder, currentFile, "");
+					}
+					catch(Exception){
+					}
+				}
+
+				string message;
+				if(c2a4adf2ce9173b279064c296afaf6c20)
+					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9873);
+				else
+					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9912);
+				message += A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9981) + c58529d2f31335dc36fc1f0486d175f17.Text.Trim();
+				string outputPath = c58529d2f31335dc36fc1f0486d175f17.Text;
+				c18487134b9d299f70fac7ba4088608ad();
+				TopMostMessageBox.Show(message, c672bdf739c022fa4c751e702e0ef2a07);
+				if(c23aa411b1b8c1b9d2c83ac69a25632e8){
+					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10048);
+					TopMostMessageBox.Show(message, c672bdf739c022fa4c751e702e0ef2a07);
+				}
+				if(Directory.Exists(outputPath))
+					Process.Start(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10450), outputPath);
+			}
+			catch(Exception ex){
+				MessageBox.Show(ex.Message);
+			}
+		}
+
+		private string GetParentFolder(string path)
+		{
+			string result;
+			int position = path.LastIndexOf(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144));
+			result = position != -1 ? path.Substring(0, position) : path;
+			return result;
+		}
+
+		private void MainWindowFormClosing(object sender, FormClosingEventArgs e)
+		{
+			try{
+				try{
+					// While the worker thread runs, it is paused for the warning dialog, then
+					// resumed, and closing is cancelled.
+					if(c655068b5fc6a91f5260e3087c3555495 != null && c655068b5fc6a91f5260e3087c3555495.IsAlive){
+						c655068b5fc6a91f5260e3087c3555495.Suspend();
+						MessageBox.Show(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10475), c672bdf739c022fa4c751e702e0ef2a07, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						if(c655068b5fc6a91f5260e3087c3555495 != null)
+							c655068b5fc6a91f5260e3087c3555495.Resume();
+						e.Cancel = true;
+						return;
+					}
+				}
+				catch{
+				}
+				DialogResult answer = MessageBox.Show(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10651), c672bdf739c022fa4c751e702e0ef2a07, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				// Yes ends the whole process at once instead of letting the form close normally.
+				if(answer == DialogResult.Yes)
+					Process.GetCurrentProcess().Kill();
+				else
+					e.Cancel = true;
+			}
+			catch{
+			}
+		}
+
+		private void EmptyHandler1(object sender, EventArgs e)
+		{
+		}
+
+		private void EmptyHandler2(object sender, EventArgs e)
+		{
+		}
+
+		private void EmptyHandler3(object sender, EventArgs e)
+		{
+		}
+
+		private void RunExternalToolClick(object sender, EventArgs e)
+		{
+			try{
+				if(File.Exists(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10692))){
+					Process tool = Process.Start(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10692), c0ec0b65b18752affa343beb9f0c9a0cf);
+					tool.WaitForExit();
+					cfd4eb5f2ff64b4d8dd4c52b9dd05b00d();
+					cf5e07759722f7ee48818fef4e64c37cf();
+				}
+			}
+			catch{
+			}
+		}
+
+		private void OpenLink1Click(object sender, EventArgs e)
+		{
+			Process.Start(new ProcessStartInfo(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(2480)));
+		}
+
+		private void OpenLink2Click(object sender, EventArgs e)
+		{
+			Process.Start(new ProcessStartInfo(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10717)));
+		}
+
+		private void OpenLink3Click(object sender, EventArgs e)
+		{
+			Process.Start(new ProcessStartInfo(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10836)));
+		}
+
+		private void BrowseFilesClick(object sender, EventArgs e)
+		{
+			try{
+				if(c01bedac122fcb2cb228ce754555d375c.ShowDialog() != DialogResult.Cancel){
+					c48198ff358b61c19cfedb8d967b21a86 = true;
+					string[] selected = c01bedac122fcb2cb228ce754555d375c.FileNames;
+					if(selected.Length > 0){
+						int position = selected[0].LastIndexOf('\\');
+						if(position != -1)
+							cd82c6059bea6536ff1553cb50cc5da8e.Text = selected[0].Substring(0, position);
+					}
+				}
+			}
+			catch{
+				ce53ad2c2afff759a9ab988cfba92c99b.Visible = false;
+			}
+		}
+
+		public void Add1(TreeNode treeNodes, string strSource, int iImage, int yImage)
+		{
+			c999c8c7e739ef8c4c70c3a27572106a6.Text = strSource + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10955);
+			// The first node added becomes the root and is selected. Later nodes go under the
+			// parent passed in.
+			if(c9c7f332996d0e92d7dc35ab217f34574.Nodes.Count == 0){
+				cf49b12018c63e7bfa3e86b9cf4f6c622 = c9c7f332996d0e92d7dc35ab217f34574.Nodes.Add(strSource, strSource, iImage, yImage);
+				c9c7f332996d0e92d7dc35ab217f34574.SelectedNode = c9c7f332996d0e92d7dc35ab217f34574.Nodes[0];
+				c9c7f332996d0e92d7dc35ab217f34574.Focus();
+			}
+			else{
+				cf49b12018c63e7bfa3e86b9cf4f6c622 = treeNodes.Nodes.Add(strSource, strSource, iImage, yImage);
+			}
+			c9c7f332996d0e92d7dc35ab217f34574.ExpandAll();
+		}
+
+		private void AddFolderToTree(string folder, TreeNode node)
+		{
+			try{
+				string path = string.Empty;
+				string[] files = Directory.GetFiles(folder, A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9851), SearchOption.TopDirectoryOnly);
+				for(int n=0; n<files.Length; n++){
+					if(c12a35615fcae788ad09822b5a9fb2fd5)
+						break;
+					path = files[n];
+					if(path.ToLower().EndsWith(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9864))){
+						string name = string.Empty;
+						int position = path.LastIndexOf('\\');
+						if(position != -1)
+							name = path.Substring(position + 1);
+						// Add1 runs on the UI thread through Invoke and stores the new node in a
+						// shared field. The node is read back right after, so the calls must stay
+						// sequential.
+						c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{node, name, 23, 23});
+						TreeNode fileNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+						fileNode.Tag = path;
+					}
+				}
+
+				path = string.Empty;
+				string[] subfolders = Directory.GetDirectories(folder, A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11000), SearchOption.TopDirectoryOnly);
+				for(int n=0; n<subfolders.Length; n++){
+					if(c12a35615fcae788ad09822b5a9fb2fd5)
+						break;
+					path = subfolders[n];
+					string name = string.Empty;
+					int position = path.LastIndexOf('\\');
+					if(position != -1)
+						name = path.Substring(position + 1);
+					try{
+						// A subfolder gets a tree node only if some PDF exists anywhere beneath
+						// it. The search stops at the first one found.
+						string[] nested = Directory.GetFiles(path, A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9851), SearchOption.AllDirectories);
+						if(nested.Length > 0){
+							bool found = false;
+							for(int k=0; k<nested.Length; k++){
+								if(c12a35615fcae788ad09822b5a9fb2fd5)
+									break;
+								if(nested[k].ToLower().EndsWith(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9864))){
+									found = true;
+									break;
+								}
+							}
+							if(found){
+								c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{node, name, 2, 2});
+								TreeNode folderNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+								folderNode.Tag = path + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144);
+								AddFolderToTree(path, folderNode);
+							}
+						}
+					}
+					catch{
+					}
+				}
+			}
+			catch{
+			}
+		}
+
+		public void FillTree()
+		{
+			try{
+				TreeNode parentNode;
+				if(!c48198ff358b61c19cfedb8d967b21a86){
+					c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
+					parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+					string source = strSourceDirectory;
+					c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{parentNode, source, 2, 2});
+					parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+					parentNode.Tag = strSourceDirectory;
+					AddFolderToTree(cd82c6059bea6536ff1553cb50cc5da8e.Text, parentNode);
+					cee103b2988fdc648922a0fb75bbc70c9();
+				}
+				else{
+					string[] selected = c01bedac122fcb2cb228ce754555d375c.FileNames;
+					int count = selected.Length;
+					if(count > 0){
+						int position = selected[0].LastIndexOf('\\');
+						if(position != -1){
+							strSourceDirectory = selected[0].Substring(0, position);
+							c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
+							parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+							c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{parentNode, strSourceDirectory, 2, 2});
+							parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+							parentNode.Tag = strSourceDirectory;
+
+							for(int n=0; n<count; n++){
+								string file = selected[n];
+								string title = string.Empty;
+								int slash = file.LastIndexOf('\\');
+								if(slash != -1)
+									title = file.Substring(slash + 1);
+								// The 5-character suffix from the string table is stripped from
+								// the displayed title only. The node's Tag keeps the full path.
+								if(title.Length > 5){
+									string lastFive = title.Substring(title.Length - 5, 5);
+									if(lastFive == A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007))
+										title = title.Replace(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007), "");
+								}
+								c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{parentNode, title, 23, 23});
+								TreeNode fileNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+								fileNode.Tag = file;
+							}
+						}
+						// Only the first selection is kept as the dialog's file name.
+						c01bedac122fcb2cb228ce754555d375c.FileName = selected[0];
+						c35c5fd35df7d09ba43545907421b8911 = c01bedac122fcb2cb228ce754555d375c.FileName;
+						cee103b2988fdc648922a0fb75bbc70c9();
+					}
+				}
+			}
+			catch(Exception){
+			}
+		}
+	}
+}
