@@ -43,7 +43,7 @@ namespace EMLConverterWizard
 				// get the stored file name. Path.GetFileName drops any directory part, so the
 				// write stays inside the target folder.
 				foreach(PdfName key in embeddedFiles.Keys){
-					PRStream stream = (PRStream)PdfReader.GetPdfObject(embeddedFiles.GetAsIndirectObject(key));
+					PrStream stream = (PrStream)PdfReader.GetPdfObject(embeddedFiles.GetAsIndirectObject(key));
 					string fileName = Path.GetFileName(fileSpec.GetAsString(key).ToString());
 					// FileMode.Create overwrites an existing file, so two attachments with the
 					// same name in one folder leave only the last one.
@@ -151,7 +151,7 @@ namespace EMLConverterWizard
 							PdfDictionary catalog = reader.Catalog;
 							PdfDictionary folders = null;
 							try{
-								PdfDictionary collection = catalog.GetAsDict(PdfName.COLLECTION);
+								PdfDictionary collection = catalog.GetAsDict(PdfName.Collection);
 								if(collection != null){
 									// The collection's folder dictionary is handed on together
 									// with the output folder, presumably to fill the id and path
@@ -167,9 +167,9 @@ namespace EMLConverterWizard
 							}
 							// A document without a Names or EmbeddedFiles entry throws here. The
 							// per-file catch then moves on to the next file.
-							PdfDictionary names = catalog.GetAsDict(PdfName.NAMES);
-							PdfDictionary embedded = names.GetAsDict(PdfName.EMBEDDEDFILES);
-							PdfArray entries = embedded.GetAsArray(PdfName.NAMES);
+							PdfDictionary names = catalog.GetAsDict(PdfName.Names);
+							PdfDictionary embedded = names.GetAsDict(PdfName.Embeddedfiles);
+							PdfArray entries = embedded.GetAsArray(PdfName.Names);
 							int position = 0;
 							while(position < entries.Size){
 								// This uses the same run-wide cap as the other branch. The counter

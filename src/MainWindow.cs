@@ -1,8 +1,132 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using iTextSharp.text.pdf;
+using PDFPortfolioWizard.Properties;
 
 namespace EMLConverterWizard {
     public partial class MainWindow : Form {
+        public delegate void Add(TreeNode treeNodes, string strSource, int iImage, int yImage);
+
+        private string strSourceDirectory = "";
+        private string cd52f804f4cebf3ac83858d48aa8d3618 = "";
+        private string c373731e399874e580973889bada1255f = "";
+        private string c35c5fd35df7d09ba43545907421b8911 = "";
+        private string c0ec0b65b18752affa343beb9f0c9a0cf = "";
+        private string c672bdf739c022fa4c751e702e0ef2a07 = "";
+        private bool c48198ff358b61c19cfedb8d967b21a86;
+        private bool c12a35615fcae788ad09822b5a9fb2fd5;
+        private bool c2a4adf2ce9173b279064c296afaf6c20;
+        private bool c23aa411b1b8c1b9d2c83ac69a25632e8 = true;
+        private int c707e208f4baef1ff7afb8a5fc1f53ed9;
+        private ArrayList srcMboxFiles = new ArrayList();
+        private List<int> cccfae9b92f26fe1d256574dd0a417226 = new List<int>();
+        private List<string> ceb977c0d230e98ad8113e407433ff05e = new List<string>();
+        private PdfName c2ef34dd39cc4339fa27c1fec0798b6e4 = new PdfName("Folders");
+        private Thread c655068b5fc6a91f5260e3087c3555495;
+        private TreeNode cf49b12018c63e7bfa3e86b9cf4f6c622;
+
+        public MainWindow() {
+            InitializeComponent();
+            Text = c672bdf739c022fa4c751e702e0ef2a07;
+            SetAsposeLicense();
+            cd82c6059bea6536ff1553cb50cc5da8e.Text = Settings.Default.last_used_directory;
+            Settings.Default.PropertyChanged += delegate { cd82c6059bea6536ff1553cb50cc5da8e.Text = Settings.Default.last_used_directory; };
+        }
+
+        private void LoadClick(object sender, EventArgs e) {
+            c12a35615fcae788ad09822b5a9fb2fd5 = false;
+            c9c7f332996d0e92d7dc35ab217f34574.Nodes.Clear();
+            if (c48198ff358b61c19cfedb8d967b21a86)
+                cd52f804f4cebf3ac83858d48aa8d3618 = "";
+            else
+                strSourceDirectory = cd52f804f4cebf3ac83858d48aa8d3618 = cd82c6059bea6536ff1553cb50cc5da8e.Text.Trim();
+            ce53ad2c2afff759a9ab988cfba92c99b.Visible = true;
+            new Thread(FillTree).Start();
+        }
+
+        // End of FillTree, on its worker thread: a file choice serves one load.
+        private void cee103b2988fdc648922a0fb75bbc70c9() {
+            Invoke((MethodInvoker)delegate {
+                ce53ad2c2afff759a9ab988cfba92c99b.Visible = false;
+                c48198ff358b61c19cfedb8d967b21a86 = false;
+            });
+        }
+
+        private bool ConvertToPorfolio() {
+            ArrayList files = new ArrayList();
+            void AddFiles(TreeNodeCollection nodes) {
+                foreach (TreeNode node in nodes) {
+                    if (node.ImageIndex == 23)
+                        files.Add(node.Tag);
+                    AddFiles(node.Nodes);
+                }
+            }
+            AddFiles(c9c7f332996d0e92d7dc35ab217f34574.Nodes);
+            if (files.Count == 0) {
+                MessageBox.Show(this, Resources.error_no_files);
+                return false;
+            }
+            if (c58529d2f31335dc36fc1f0486d175f17.Text.Length == 0) {
+                MessageBox.Show(this, Resources.error_no_output_folder);
+                return false;
+            }
+            srcMboxFiles = files;
+            c2a4adf2ce9173b279064c296afaf6c20 = false;
+            c655068b5fc6a91f5260e3087c3555495 = new Thread(ExtractAllPortfolios);
+            c655068b5fc6a91f5260e3087c3555495.Start();
+            return true;
+        }
+
+        private void RefreshLinks() {
+            HyperLinkLabel.Enabled = c655068b5fc6a91f5260e3087c3555495 == null || !c655068b5fc6a91f5260e3087c3555495.IsAlive;
+        }
+
+        private void StopClick(object sender, EventArgs e) {
+            c2a4adf2ce9173b279064c296afaf6c20 = true;
+            c12a35615fcae788ad09822b5a9fb2fd5 = true;
+        }
+
+        // Before each file of a run: the folder shown in progress and the file's number.
+        private void c287e959d74f5cd3df4ce8ecec0dafa39(int num) {
+            Invoke((MethodInvoker)delegate { c999c8c7e739ef8c4c70c3a27572106a6.Text = c373731e399874e580973889bada1255f + " " + num; });
+        }
+
+        // Records the portfolio folder's id with its output path, then makes each child folder
+        // (/Child, then each /Next) under it and does the same there.
+        private void c2b0a744ac9b5d6e60db03260d5fe4a5a(PdfDictionary folder, string path) {
+            if (folder == null)
+                return;
+            cccfae9b92f26fe1d256574dd0a417226.Add(folder.GetAsNumber(PdfName.Id).IntValue);
+            ceb977c0d230e98ad8113e407433ff05e.Add(path);
+            for (PdfDictionary child = folder.GetAsDict(new PdfName("Child")); child != null; child = child.GetAsDict(PdfName.Next)) {
+                string childPath = path + '\\' + child.GetAsString(PdfName.Name).ToUnicodeString();
+                Directory.CreateDirectory(childPath);
+                c2b0a744ac9b5d6e60db03260d5fe4a5a(child, childPath);
+            }
+        }
+
+        // End of a run, on its worker thread.
+        private void c18487134b9d299f70fac7ba4088608ad() {
+            c655068b5fc6a91f5260e3087c3555495 = null;
+            Invoke((MethodInvoker)delegate {
+                c999c8c7e739ef8c4c70c3a27572106a6.Text = "";
+                RefreshLinks();
+            });
+        }
+
+        // After the external tool exits: it may have changed the settings.
+        private void cfd4eb5f2ff64b4d8dd4c52b9dd05b00d() {
+            Settings.Default.Reload();
+        }
+
+        private void cf5e07759722f7ee48818fef4e64c37cf() {
+            RefreshLinks();
+        }
+
 
         private void FolderNameTextBox_DragDrop(object sender, DragEventArgs e) {
             String[] FoldersDragged = (String[])e.Data.GetData(DataFormats.FileDrop, false);
