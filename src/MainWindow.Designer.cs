@@ -63,7 +63,7 @@ namespace EMLConverterWizard {
             this.RunExternalToolButton.Bounds = new Rectangle(276, 405, 124, 23);
             this.RunExternalToolButton.Text = "Run external tool";
             this.RunExternalToolButton.Click += new EventHandler(this.RunExternalToolClick);
-            this.c01bedac122fcb2cb228ce754555d375c.Filter = "PDF files (*.pdf)|*.pdf|All files (*.*)|*.*";
+            this.c01bedac122fcb2cb228ce754555d375c.Filter = "PDF files (*.pdf)|*.pdf";
             this.c01bedac122fcb2cb228ce754555d375c.Multiselect = true;
             this.ClientSize = new Size(594, 440);
             this.Controls.AddRange(new Control[] {
