@@ -127,7 +127,6 @@ namespace EMLConverterWizard {
             RefreshLinks();
         }
 
-
         private void FolderNameTextBox_DragDrop(object sender, DragEventArgs e) {
             String[] FoldersDragged = (String[])e.Data.GetData(DataFormats.FileDrop, false);
         
