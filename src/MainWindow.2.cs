@@ -523,7 +523,7 @@ namespace EMLConverterWizard
 								if(title.Length > 5){
 									string lastFive = title.Substring(title.Length - 5, 5);
 									if(lastFive == A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007))
-										title = title.Replace(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007), "");
+										title = title.Remove(title.Length - A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007).Length);
 								}
 								c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{parentNode, title, 23, 23});
 								TreeNode fileNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
