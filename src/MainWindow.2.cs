@@ -140,6 +140,7 @@ namespace EMLConverterWizard
 								catch{
 								}
 							}
+							document.Dispose();
 						}
 						else{
 							// The folder id and folder path lists are shared fields. They are
@@ -183,6 +184,7 @@ namespace EMLConverterWizard
 								ExtractEmbeddedFile(reader, entries.GetAsString(position++), entries.GetAsDict(position++), outputFolder);
 								c707e208f4baef1ff7afb8a5fc1f53ed9++;
 							}
+							reader.Close();
 						}
 					}
 					catch(Exception){

@@ -11,12 +11,13 @@ namespace Aspose.Pdf {
         public Stream Contents;
     }
 
-    public class Document {
+    public class Document : IDisposable {
         public List<FileSpecification> EmbeddedFiles = new List<FileSpecification>();
+        private PdfReader reader;
 
         // Every entry of the catalog's Names/EmbeddedFiles tree, with its stored file name and bytes.
         public Document(string path) {
-            PdfReader reader = new PdfReader(path);
+            reader = new PdfReader(path);
             PdfDictionary names = reader.Catalog.GetAsDict(PdfName.Names);
             PdfDictionary tree = names == null ? null : names.GetAsDict(PdfName.Embeddedfiles);
             if (tree == null)
@@ -30,6 +31,10 @@ namespace Aspose.Pdf {
                     Contents = new MemoryStream(PdfReader.GetStreamBytes(stream))
                 });
             }
+        }
+
+        public void Dispose() {
+            reader.Close();
         }
     }
 
