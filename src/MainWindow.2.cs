@@ -205,6 +205,7 @@ namespace EMLConverterWizard
 
 				for(int index=0; index<srcMboxFiles.Count; index++){
 					try{
+						workerMayRun.WaitOne();
 						if(c2a4adf2ce9173b279064c296afaf6c20)
 							break;
 
@@ -292,6 +293,7 @@ namespace EMLConverterWizard
 					}
 				}
 
+				workerMayRun.WaitOne();
 				string message;
 				if(c2a4adf2ce9173b279064c296afaf6c20)
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9873);
@@ -325,13 +327,12 @@ namespace EMLConverterWizard
 		{
 			try{
 				try{
-					// While the worker thread runs, it is paused for the warning dialog, then
-					// resumed, and closing is cancelled.
+					// While the worker thread runs, it waits before its next file for as long as
+					// the warning dialog shows, and closing is cancelled.
 					if(c655068b5fc6a91f5260e3087c3555495 != null && c655068b5fc6a91f5260e3087c3555495.IsAlive){
-						c655068b5fc6a91f5260e3087c3555495.Suspend();
+						workerMayRun.Reset();
 						MessageBox.Show(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10475), c672bdf739c022fa4c751e702e0ef2a07, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-						if(c655068b5fc6a91f5260e3087c3555495 != null)
-							c655068b5fc6a91f5260e3087c3555495.Resume();
+						workerMayRun.Set();
 						e.Cancel = true;
 						return;
 					}

@@ -27,6 +27,7 @@ namespace EMLConverterWizard {
         private List<string> ceb977c0d230e98ad8113e407433ff05e = new List<string>();
         private PdfName c2ef34dd39cc4339fa27c1fec0798b6e4 = new PdfName("Folders");
         private Thread c655068b5fc6a91f5260e3087c3555495;
+        private ManualResetEvent workerMayRun = new ManualResetEvent(true);
         private TreeNode cf49b12018c63e7bfa3e86b9cf4f6c622;
 
         public MainWindow() {
