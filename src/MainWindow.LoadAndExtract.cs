@@ -119,7 +119,7 @@ namespace EMLConverterWizard
 						if(!Directory.Exists(outputFolder))
 							Directory.CreateDirectory(outputFolder);
 
-						if(c6a5ef707531222b6c89a7f00756f9a87.Checked){
+						if(AsposeCheckBox.Checked){
 							Aspose.Pdf.Document document = new Aspose.Pdf.Document(strTreePath);
 							foreach(Aspose.Pdf.FileSpecification attachment in document.EmbeddedFiles){
 								try{
@@ -243,7 +243,7 @@ namespace EMLConverterWizard
 						if(position != -1){
 							targetFolder = strSourceDirectory.Substring(position + 1);
 							try{
-								targetFolder = c58529d2f31335dc36fc1f0486d175f17.Text + '\\' + targetFolder;
+								targetFolder = OutputFolderTextBox.Text + '\\' + targetFolder;
 								if(!Directory.Exists(targetFolder))
 									Directory.CreateDirectory(targetFolder);
 							}
@@ -251,7 +251,7 @@ namespace EMLConverterWizard
 							}
 						}
 						else{
-							targetFolder = c58529d2f31335dc36fc1f0486d175f17.Text;
+							targetFolder = OutputFolderTextBox.Text;
 						}
 
 						// This recreates the relative subfolder chain under the output folder, one
@@ -299,8 +299,8 @@ namespace EMLConverterWizard
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9873);
 				else
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9912);
-				message += A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9981) + c58529d2f31335dc36fc1f0486d175f17.Text.Trim();
-				string outputPath = c58529d2f31335dc36fc1f0486d175f17.Text;
+				message += A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9981) + OutputFolderTextBox.Text.Trim();
+				string outputPath = OutputFolderTextBox.Text;
 				c18487134b9d299f70fac7ba4088608ad();
 				TopMostMessageBox.Show(message, c672bdf739c022fa4c751e702e0ef2a07);
 				if(c23aa411b1b8c1b9d2c83ac69a25632e8){
@@ -394,35 +394,35 @@ namespace EMLConverterWizard
 		private void BrowseFilesClick(object sender, EventArgs e)
 		{
 			try{
-				if(c01bedac122fcb2cb228ce754555d375c.ShowDialog() != DialogResult.Cancel){
+				if(OpenFilesDialog.ShowDialog() != DialogResult.Cancel){
 					c48198ff358b61c19cfedb8d967b21a86 = true;
-					string[] selected = c01bedac122fcb2cb228ce754555d375c.FileNames;
+					string[] selected = OpenFilesDialog.FileNames;
 					if(selected.Length > 0){
 						int position = selected[0].LastIndexOf('\\');
 						if(position != -1)
-							cd82c6059bea6536ff1553cb50cc5da8e.Text = selected[0].Substring(0, position);
+							FolderNameTextBox.Text = selected[0].Substring(0, position);
 					}
 				}
 			}
 			catch{
-				ce53ad2c2afff759a9ab988cfba92c99b.Visible = false;
+				LoadingLabel.Visible = false;
 			}
 		}
 
 		public void Add1(TreeNode treeNodes, string strSource, int iImage, int yImage)
 		{
-			c999c8c7e739ef8c4c70c3a27572106a6.Text = strSource + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10955);
+			StatusLabel.Text = strSource + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10955);
 			// The first node added becomes the root and is selected. Later nodes go under the
 			// parent passed in.
-			if(c9c7f332996d0e92d7dc35ab217f34574.Nodes.Count == 0){
-				cf49b12018c63e7bfa3e86b9cf4f6c622 = c9c7f332996d0e92d7dc35ab217f34574.Nodes.Add(strSource, strSource, iImage, yImage);
-				c9c7f332996d0e92d7dc35ab217f34574.SelectedNode = c9c7f332996d0e92d7dc35ab217f34574.Nodes[0];
-				c9c7f332996d0e92d7dc35ab217f34574.Focus();
+			if(SourceTreeView.Nodes.Count == 0){
+				cf49b12018c63e7bfa3e86b9cf4f6c622 = SourceTreeView.Nodes.Add(strSource, strSource, iImage, yImage);
+				SourceTreeView.SelectedNode = SourceTreeView.Nodes[0];
+				SourceTreeView.Focus();
 			}
 			else{
 				cf49b12018c63e7bfa3e86b9cf4f6c622 = treeNodes.Nodes.Add(strSource, strSource, iImage, yImage);
 			}
-			c9c7f332996d0e92d7dc35ab217f34574.ExpandAll();
+			SourceTreeView.ExpandAll();
 		}
 
 		private void AddFolderToTree(string folder, TreeNode node)
@@ -442,7 +442,7 @@ namespace EMLConverterWizard
 						// Add1 runs on the UI thread through Invoke and stores the new node in a
 						// shared field. The node is read back right after, so the calls must stay
 						// sequential.
-						c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{node, name, 23, 23});
+						SourceTreeView.Invoke(new Add(Add1), new object[]{node, name, 23, 23});
 						TreeNode fileNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
 						fileNode.Tag = path;
 					}
@@ -473,7 +473,7 @@ namespace EMLConverterWizard
 								}
 							}
 							if(found){
-								c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{node, name, 2, 2});
+								SourceTreeView.Invoke(new Add(Add1), new object[]{node, name, 2, 2});
 								TreeNode folderNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
 								folderNode.Tag = path + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144);
 								AddFolderToTree(path, folderNode);
@@ -493,25 +493,25 @@ namespace EMLConverterWizard
 			try{
 				TreeNode parentNode;
 				if(!c48198ff358b61c19cfedb8d967b21a86){
-					c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
+					SourceTreeView.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
 					parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
 					string source = strSourceDirectory;
-					c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{parentNode, source, 2, 2});
+					SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, source, 2, 2});
 					parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
 					parentNode.Tag = strSourceDirectory;
-					AddFolderToTree(cd82c6059bea6536ff1553cb50cc5da8e.Text, parentNode);
+					AddFolderToTree(FolderNameTextBox.Text, parentNode);
 					cee103b2988fdc648922a0fb75bbc70c9();
 				}
 				else{
-					string[] selected = c01bedac122fcb2cb228ce754555d375c.FileNames;
+					string[] selected = OpenFilesDialog.FileNames;
 					int count = selected.Length;
 					if(count > 0){
 						int position = selected[0].LastIndexOf('\\');
 						if(position != -1){
 							strSourceDirectory = selected[0].Substring(0, position);
-							c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
+							SourceTreeView.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
 							parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
-							c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{parentNode, strSourceDirectory, 2, 2});
+							SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, strSourceDirectory, 2, 2});
 							parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
 							parentNode.Tag = strSourceDirectory;
 
@@ -528,14 +528,14 @@ namespace EMLConverterWizard
 									if(lastFive == A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007))
 										title = title.Remove(title.Length - A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007).Length);
 								}
-								c9c7f332996d0e92d7dc35ab217f34574.Invoke(new Add(Add1), new object[]{parentNode, title, 23, 23});
+								SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, title, 23, 23});
 								TreeNode fileNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
 								fileNode.Tag = file;
 							}
 						}
 						// Only the first selection is kept as the dialog's file name.
-						c01bedac122fcb2cb228ce754555d375c.FileName = selected[0];
-						c35c5fd35df7d09ba43545907421b8911 = c01bedac122fcb2cb228ce754555d375c.FileName;
+						OpenFilesDialog.FileName = selected[0];
+						c35c5fd35df7d09ba43545907421b8911 = OpenFilesDialog.FileName;
 						cee103b2988fdc648922a0fb75bbc70c9();
 					}
 				}

@@ -34,25 +34,25 @@ namespace EMLConverterWizard {
             InitializeComponent();
             Text = c672bdf739c022fa4c751e702e0ef2a07;
             SetAsposeLicense();
-            cd82c6059bea6536ff1553cb50cc5da8e.Text = Settings.Default.last_used_directory;
-            Settings.Default.PropertyChanged += delegate { cd82c6059bea6536ff1553cb50cc5da8e.Text = Settings.Default.last_used_directory; };
+            FolderNameTextBox.Text = Settings.Default.last_used_directory;
+            Settings.Default.PropertyChanged += delegate { FolderNameTextBox.Text = Settings.Default.last_used_directory; };
         }
 
         private void LoadClick(object sender, EventArgs e) {
             c12a35615fcae788ad09822b5a9fb2fd5 = false;
-            c9c7f332996d0e92d7dc35ab217f34574.Nodes.Clear();
+            SourceTreeView.Nodes.Clear();
             if (c48198ff358b61c19cfedb8d967b21a86)
                 cd52f804f4cebf3ac83858d48aa8d3618 = "";
             else
-                strSourceDirectory = cd52f804f4cebf3ac83858d48aa8d3618 = cd82c6059bea6536ff1553cb50cc5da8e.Text.Trim();
-            ce53ad2c2afff759a9ab988cfba92c99b.Visible = true;
+                strSourceDirectory = cd52f804f4cebf3ac83858d48aa8d3618 = FolderNameTextBox.Text.Trim();
+            LoadingLabel.Visible = true;
             new Thread(FillTree).Start();
         }
 
         // End of FillTree, on its worker thread: a file choice serves one load.
         private void cee103b2988fdc648922a0fb75bbc70c9() {
             Invoke((MethodInvoker)delegate {
-                ce53ad2c2afff759a9ab988cfba92c99b.Visible = false;
+                LoadingLabel.Visible = false;
                 c48198ff358b61c19cfedb8d967b21a86 = false;
             });
         }
@@ -66,12 +66,12 @@ namespace EMLConverterWizard {
                     AddFiles(node.Nodes);
                 }
             }
-            AddFiles(c9c7f332996d0e92d7dc35ab217f34574.Nodes);
+            AddFiles(SourceTreeView.Nodes);
             if (files.Count == 0) {
                 MessageBox.Show(this, Resources.error_no_files);
                 return false;
             }
-            if (c58529d2f31335dc36fc1f0486d175f17.Text.Length == 0) {
+            if (OutputFolderTextBox.Text.Length == 0) {
                 MessageBox.Show(this, Resources.error_no_output_folder);
                 return false;
             }
@@ -93,7 +93,7 @@ namespace EMLConverterWizard {
 
         // Before each file of a run: the folder shown in progress and the file's number.
         private void c287e959d74f5cd3df4ce8ecec0dafa39(int num) {
-            Invoke((MethodInvoker)delegate { c999c8c7e739ef8c4c70c3a27572106a6.Text = c373731e399874e580973889bada1255f + " " + num; });
+            Invoke((MethodInvoker)delegate { StatusLabel.Text = c373731e399874e580973889bada1255f + " " + num; });
         }
 
         // Records the portfolio folder's id with its output path, then makes each child folder
@@ -114,7 +114,7 @@ namespace EMLConverterWizard {
         private void c18487134b9d299f70fac7ba4088608ad() {
             c655068b5fc6a91f5260e3087c3555495 = null;
             Invoke((MethodInvoker)delegate {
-                c999c8c7e739ef8c4c70c3a27572106a6.Text = "";
+                StatusLabel.Text = "";
                 RefreshLinks();
             });
         }

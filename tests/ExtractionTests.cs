@@ -90,7 +90,7 @@ public class ExtractionTests {
     public void TheAsposeEngineWritesEachAttachment() {
         string root = Reach.TempFolder();
         using (MainWindow window = Reach.Open()) {
-            window.Get<CheckBox>("c6a5ef707531222b6c89a7f00756f9a87").Checked = true;
+            window.Get<CheckBox>("AsposeCheckBox").Checked = true;
             string folder = Extract(window, root, Portfolio(root, "p", null, "a.txt", "b.txt"));
             Assert.Equal("a.txt", File.ReadAllText(folder + Table(7144) + "a.txt"));
             Assert.Equal("b.txt", File.ReadAllText(folder + Table(7144) + "b.txt"));

@@ -8,7 +8,7 @@ public class WindowTests {
     public void StartShowsTheRememberedFolderWithTheTrialCapSet() {
         Settings.Default.last_used_directory = "remembered";
         using (MainWindow window = Reach.Open()) {
-            Assert.Equal("remembered", window.Get<TextBox>("cd82c6059bea6536ff1553cb50cc5da8e").Text);
+            Assert.Equal("remembered", window.Get<TextBox>("FolderNameTextBox").Text);
             Assert.True(window.Get<bool>("c23aa411b1b8c1b9d2c83ac69a25632e8"));
         }
     }
@@ -16,7 +16,7 @@ public class WindowTests {
     [Fact]
     public void DroppingOneFolderRemembersItsTrimmedPath() {
         using (MainWindow window = Reach.Open()) {
-            TextBox source = window.Get<TextBox>("cd82c6059bea6536ff1553cb50cc5da8e");
+            TextBox source = window.Get<TextBox>("FolderNameTextBox");
             DataObject folder = new DataObject(DataFormats.FileDrop, new[] { "  /tmp/dropped  " });
             Reach.Raise(source, "OnDragDrop", new DragEventArgs(folder, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None));
             Assert.Equal("/tmp/dropped", Settings.Default.last_used_directory);
@@ -27,7 +27,7 @@ public class WindowTests {
     [Fact]
     public void OnlyDraggedFilesGetTheCopyCursor() {
         using (MainWindow window = Reach.Open()) {
-            TextBox source = window.Get<TextBox>("cd82c6059bea6536ff1553cb50cc5da8e");
+            TextBox source = window.Get<TextBox>("FolderNameTextBox");
             DragEventArgs files = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "/tmp" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
             DragEventArgs text = new DragEventArgs(new DataObject(DataFormats.Text, "/tmp"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
             Reach.Raise(source, "OnDragEnter", files);
