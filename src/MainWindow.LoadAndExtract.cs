@@ -25,9 +25,9 @@ namespace EMLConverterWizard
 						int folderId = Convert.ToInt32(name.Substring(1, closing - 1));
 						// The two lists are parallel: the id at index n maps to the folder path at
 						// the same index. Only the first match is used.
-						for(int n=0; n<cccfae9b92f26fe1d256574dd0a417226.Count; n++){
-							if(folderId == cccfae9b92f26fe1d256574dd0a417226[n]){
-								targetFolder = ceb977c0d230e98ad8113e407433ff05e[n];
+						for(int n=0; n<folderIds.Count; n++){
+							if(folderId == folderIds[n]){
+								targetFolder = folderPaths[n];
 								break;
 							}
 						}
@@ -102,7 +102,7 @@ namespace EMLConverterWizard
 							continue;
 						// This is the cancel flag, checked before each file. Returning here leaves
 						// any earlier output in place.
-						if(c2a4adf2ce9173b279064c296afaf6c20)
+						if(stopRun)
 							return;
 
 						c287e959d74f5cd3df4ce8ecec0dafa39(num);
@@ -146,8 +146,8 @@ namespace EMLConverterWizard
 							// The folder id and folder path lists are shared fields. They are
 							// cleared per document so ids from an earlier portfolio cannot map
 							// into this one.
-							ceb977c0d230e98ad8113e407433ff05e.Clear();
-							cccfae9b92f26fe1d256574dd0a417226.Clear();
+							folderPaths.Clear();
+							folderIds.Clear();
 							PdfReader reader = new PdfReader(strTreePath);
 							PdfDictionary catalog = reader.Catalog;
 							PdfDictionary folders = null;
@@ -160,7 +160,7 @@ namespace EMLConverterWizard
 									// before the embedded file loop. A portfolio without a
 									// collection skips this, and every attachment lands flat in
 									// the output folder.
-									folders = collection.GetAsDict(c2ef34dd39cc4339fa27c1fec0798b6e4);
+									folders = collection.GetAsDict(foldersKey);
 									c2b0a744ac9b5d6e60db03260d5fe4a5a(folders, outputFolder);
 								}
 							}
@@ -203,15 +203,15 @@ namespace EMLConverterWizard
 				string previousFolder = string.Empty;
 				int fileNumber = 0;
 
-				for(int index=0; index<srcMboxFiles.Count; index++){
+				for(int index=0; index<srcPdfFiles.Count; index++){
 					try{
 						workerMayRun.WaitOne();
-						if(c2a4adf2ce9173b279064c296afaf6c20)
+						if(stopRun)
 							break;
 
-						string currentFile = srcMboxFiles[index].ToString();
+						string currentFile = srcPdfFiles[index].ToString();
 						try{
-							if(cd52f804f4cebf3ac83858d48aa8d3618.Length == 0){
+							if(chosenFolder.Length == 0){
 								// The search starts at index 3 to skip a drive root like "C:\".
 								// The source root then becomes the first top-level folder, or the
 								// drive root itself.
@@ -235,7 +235,7 @@ namespace EMLConverterWizard
 								shortFolder = shortFolder.Remove(0, shortFolder.Length - 40);
 								shortFolder = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(2583) + shortFolder;
 							}
-							c373731e399874e580973889bada1255f = shortFolder;
+							shownFolder = shortFolder;
 						}
 
 						string targetFolder = string.Empty;
@@ -295,17 +295,17 @@ namespace EMLConverterWizard
 
 				workerMayRun.WaitOne();
 				string message;
-				if(c2a4adf2ce9173b279064c296afaf6c20)
+				if(stopRun)
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9873);
 				else
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9912);
 				message += A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9981) + OutputFolderTextBox.Text.Trim();
 				string outputPath = OutputFolderTextBox.Text;
 				c18487134b9d299f70fac7ba4088608ad();
-				TopMostMessageBox.Show(message, c672bdf739c022fa4c751e702e0ef2a07);
+				TopMostMessageBox.Show(message, caption);
 				if(c23aa411b1b8c1b9d2c83ac69a25632e8){
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10048);
-					TopMostMessageBox.Show(message, c672bdf739c022fa4c751e702e0ef2a07);
+					TopMostMessageBox.Show(message, caption);
 				}
 				if(Directory.Exists(outputPath))
 					Process.Start(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10450), outputPath);
@@ -329,9 +329,9 @@ namespace EMLConverterWizard
 				try{
 					// While the worker thread runs, it waits before its next file for as long as
 					// the warning dialog shows, and closing is cancelled.
-					if(c655068b5fc6a91f5260e3087c3555495 != null && c655068b5fc6a91f5260e3087c3555495.IsAlive){
+					if(runThread != null && runThread.IsAlive){
 						workerMayRun.Reset();
-						MessageBox.Show(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10475), c672bdf739c022fa4c751e702e0ef2a07, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10475), caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						workerMayRun.Set();
 						e.Cancel = true;
 						return;
@@ -339,7 +339,7 @@ namespace EMLConverterWizard
 				}
 				catch{
 				}
-				DialogResult answer = MessageBox.Show(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10651), c672bdf739c022fa4c751e702e0ef2a07, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+				DialogResult answer = MessageBox.Show(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10651), caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				// Yes ends the whole process at once instead of letting the form close normally.
 				if(answer == DialogResult.Yes)
 					Process.GetCurrentProcess().Kill();
@@ -366,7 +366,7 @@ namespace EMLConverterWizard
 		{
 			try{
 				if(File.Exists(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10692))){
-					Process tool = Process.Start(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10692), c0ec0b65b18752affa343beb9f0c9a0cf);
+					Process tool = Process.Start(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10692), toolArguments);
 					tool.WaitForExit();
 					cfd4eb5f2ff64b4d8dd4c52b9dd05b00d();
 					cf5e07759722f7ee48818fef4e64c37cf();
@@ -395,7 +395,7 @@ namespace EMLConverterWizard
 		{
 			try{
 				if(OpenFilesDialog.ShowDialog() != DialogResult.Cancel){
-					c48198ff358b61c19cfedb8d967b21a86 = true;
+					filesChosen = true;
 					string[] selected = OpenFilesDialog.FileNames;
 					if(selected.Length > 0){
 						int position = selected[0].LastIndexOf('\\');
@@ -415,12 +415,12 @@ namespace EMLConverterWizard
 			// The first node added becomes the root and is selected. Later nodes go under the
 			// parent passed in.
 			if(SourceTreeView.Nodes.Count == 0){
-				cf49b12018c63e7bfa3e86b9cf4f6c622 = SourceTreeView.Nodes.Add(strSource, strSource, iImage, yImage);
+				addedNode = SourceTreeView.Nodes.Add(strSource, strSource, iImage, yImage);
 				SourceTreeView.SelectedNode = SourceTreeView.Nodes[0];
 				SourceTreeView.Focus();
 			}
 			else{
-				cf49b12018c63e7bfa3e86b9cf4f6c622 = treeNodes.Nodes.Add(strSource, strSource, iImage, yImage);
+				addedNode = treeNodes.Nodes.Add(strSource, strSource, iImage, yImage);
 			}
 			SourceTreeView.ExpandAll();
 		}
@@ -431,7 +431,7 @@ namespace EMLConverterWizard
 				string path = string.Empty;
 				string[] files = Directory.GetFiles(folder, A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9851), SearchOption.TopDirectoryOnly);
 				for(int n=0; n<files.Length; n++){
-					if(c12a35615fcae788ad09822b5a9fb2fd5)
+					if(stopLoading)
 						break;
 					path = files[n];
 					if(path.ToLower().EndsWith(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9864))){
@@ -443,7 +443,7 @@ namespace EMLConverterWizard
 						// shared field. The node is read back right after, so the calls must stay
 						// sequential.
 						SourceTreeView.Invoke(new Add(Add1), new object[]{node, name, 23, 23});
-						TreeNode fileNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+						TreeNode fileNode = addedNode;
 						fileNode.Tag = path;
 					}
 				}
@@ -451,7 +451,7 @@ namespace EMLConverterWizard
 				path = string.Empty;
 				string[] subfolders = Directory.GetDirectories(folder, A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11000), SearchOption.TopDirectoryOnly);
 				for(int n=0; n<subfolders.Length; n++){
-					if(c12a35615fcae788ad09822b5a9fb2fd5)
+					if(stopLoading)
 						break;
 					path = subfolders[n];
 					string name = string.Empty;
@@ -465,7 +465,7 @@ namespace EMLConverterWizard
 						if(nested.Length > 0){
 							bool found = false;
 							for(int k=0; k<nested.Length; k++){
-								if(c12a35615fcae788ad09822b5a9fb2fd5)
+								if(stopLoading)
 									break;
 								if(nested[k].ToLower().EndsWith(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9864))){
 									found = true;
@@ -474,7 +474,7 @@ namespace EMLConverterWizard
 							}
 							if(found){
 								SourceTreeView.Invoke(new Add(Add1), new object[]{node, name, 2, 2});
-								TreeNode folderNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+								TreeNode folderNode = addedNode;
 								folderNode.Tag = path + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144);
 								AddFolderToTree(path, folderNode);
 							}
@@ -492,12 +492,12 @@ namespace EMLConverterWizard
 		{
 			try{
 				TreeNode parentNode;
-				if(!c48198ff358b61c19cfedb8d967b21a86){
+				if(!filesChosen){
 					SourceTreeView.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
-					parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+					parentNode = addedNode;
 					string source = strSourceDirectory;
 					SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, source, 2, 2});
-					parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+					parentNode = addedNode;
 					parentNode.Tag = strSourceDirectory;
 					AddFolderToTree(FolderNameTextBox.Text, parentNode);
 					cee103b2988fdc648922a0fb75bbc70c9();
@@ -510,9 +510,9 @@ namespace EMLConverterWizard
 						if(position != -1){
 							strSourceDirectory = selected[0].Substring(0, position);
 							SourceTreeView.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
-							parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+							parentNode = addedNode;
 							SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, strSourceDirectory, 2, 2});
-							parentNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+							parentNode = addedNode;
 							parentNode.Tag = strSourceDirectory;
 
 							for(int n=0; n<count; n++){
@@ -529,13 +529,13 @@ namespace EMLConverterWizard
 										title = title.Remove(title.Length - A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007).Length);
 								}
 								SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, title, 23, 23});
-								TreeNode fileNode = cf49b12018c63e7bfa3e86b9cf4f6c622;
+								TreeNode fileNode = addedNode;
 								fileNode.Tag = file;
 							}
 						}
 						// Only the first selection is kept as the dialog's file name.
 						OpenFilesDialog.FileName = selected[0];
-						c35c5fd35df7d09ba43545907421b8911 = OpenFilesDialog.FileName;
+						firstChosenFile = OpenFilesDialog.FileName;
 						cee103b2988fdc648922a0fb75bbc70c9();
 					}
 				}

@@ -12,39 +12,39 @@ namespace EMLConverterWizard {
         public delegate void Add(TreeNode treeNodes, string strSource, int iImage, int yImage);
 
         private string strSourceDirectory = "";
-        private string cd52f804f4cebf3ac83858d48aa8d3618 = "";
-        private string c373731e399874e580973889bada1255f = "";
-        private string c35c5fd35df7d09ba43545907421b8911 = "";
-        private string c0ec0b65b18752affa343beb9f0c9a0cf = "";
-        private string c672bdf739c022fa4c751e702e0ef2a07 = "";
-        private bool c48198ff358b61c19cfedb8d967b21a86;
-        private bool c12a35615fcae788ad09822b5a9fb2fd5;
-        private bool c2a4adf2ce9173b279064c296afaf6c20;
+        private string chosenFolder = "";
+        private string shownFolder = "";
+        private string firstChosenFile = "";
+        private string toolArguments = "";
+        private string caption = "";
+        private bool filesChosen;
+        private bool stopLoading;
+        private bool stopRun;
         private bool c23aa411b1b8c1b9d2c83ac69a25632e8 = true;
         private int c707e208f4baef1ff7afb8a5fc1f53ed9;
-        private ArrayList srcMboxFiles = new ArrayList();
-        private List<int> cccfae9b92f26fe1d256574dd0a417226 = new List<int>();
-        private List<string> ceb977c0d230e98ad8113e407433ff05e = new List<string>();
-        private PdfName c2ef34dd39cc4339fa27c1fec0798b6e4 = new PdfName("Folders");
-        private Thread c655068b5fc6a91f5260e3087c3555495;
+        private ArrayList srcPdfFiles = new ArrayList();
+        private List<int> folderIds = new List<int>();
+        private List<string> folderPaths = new List<string>();
+        private PdfName foldersKey = new PdfName("Folders");
+        private Thread runThread;
         private ManualResetEvent workerMayRun = new ManualResetEvent(true);
-        private TreeNode cf49b12018c63e7bfa3e86b9cf4f6c622;
+        private TreeNode addedNode;
 
         public MainWindow() {
             InitializeComponent();
-            Text = c672bdf739c022fa4c751e702e0ef2a07;
+            Text = caption;
             SetAsposeLicense();
             FolderNameTextBox.Text = Settings.Default.last_used_directory;
             Settings.Default.PropertyChanged += delegate { FolderNameTextBox.Text = Settings.Default.last_used_directory; };
         }
 
         private void LoadClick(object sender, EventArgs e) {
-            c12a35615fcae788ad09822b5a9fb2fd5 = false;
+            stopLoading = false;
             SourceTreeView.Nodes.Clear();
-            if (c48198ff358b61c19cfedb8d967b21a86)
-                cd52f804f4cebf3ac83858d48aa8d3618 = "";
+            if (filesChosen)
+                chosenFolder = "";
             else
-                strSourceDirectory = cd52f804f4cebf3ac83858d48aa8d3618 = FolderNameTextBox.Text.Trim();
+                strSourceDirectory = chosenFolder = FolderNameTextBox.Text.Trim();
             LoadingLabel.Visible = true;
             new Thread(FillTree).Start();
         }
@@ -53,7 +53,7 @@ namespace EMLConverterWizard {
         private void cee103b2988fdc648922a0fb75bbc70c9() {
             Invoke((MethodInvoker)delegate {
                 LoadingLabel.Visible = false;
-                c48198ff358b61c19cfedb8d967b21a86 = false;
+                filesChosen = false;
             });
         }
 
@@ -75,25 +75,25 @@ namespace EMLConverterWizard {
                 MessageBox.Show(this, Resources.error_no_output_folder);
                 return false;
             }
-            srcMboxFiles = files;
-            c2a4adf2ce9173b279064c296afaf6c20 = false;
-            c655068b5fc6a91f5260e3087c3555495 = new Thread(ExtractAllPortfolios);
-            c655068b5fc6a91f5260e3087c3555495.Start();
+            srcPdfFiles = files;
+            stopRun = false;
+            runThread = new Thread(ExtractAllPortfolios);
+            runThread.Start();
             return true;
         }
 
         private void RefreshLinks() {
-            HyperLinkLabel.Enabled = c655068b5fc6a91f5260e3087c3555495 == null || !c655068b5fc6a91f5260e3087c3555495.IsAlive;
+            HyperLinkLabel.Enabled = runThread == null || !runThread.IsAlive;
         }
 
         private void StopClick(object sender, EventArgs e) {
-            c2a4adf2ce9173b279064c296afaf6c20 = true;
-            c12a35615fcae788ad09822b5a9fb2fd5 = true;
+            stopRun = true;
+            stopLoading = true;
         }
 
         // Before each file of a run: the folder shown in progress and the file's number.
         private void c287e959d74f5cd3df4ce8ecec0dafa39(int num) {
-            Invoke((MethodInvoker)delegate { StatusLabel.Text = c373731e399874e580973889bada1255f + " " + num; });
+            Invoke((MethodInvoker)delegate { StatusLabel.Text = shownFolder + " " + num; });
         }
 
         // Records the portfolio folder's id with its output path, then makes each child folder
@@ -101,8 +101,8 @@ namespace EMLConverterWizard {
         private void c2b0a744ac9b5d6e60db03260d5fe4a5a(PdfDictionary folder, string path) {
             if (folder == null)
                 return;
-            cccfae9b92f26fe1d256574dd0a417226.Add(folder.GetAsNumber(PdfName.Id).IntValue);
-            ceb977c0d230e98ad8113e407433ff05e.Add(path);
+            folderIds.Add(folder.GetAsNumber(PdfName.Id).IntValue);
+            folderPaths.Add(path);
             for (PdfDictionary child = folder.GetAsDict(new PdfName("Child")); child != null; child = child.GetAsDict(PdfName.Next)) {
                 string childPath = path + '\\' + child.GetAsString(PdfName.Name).ToUnicodeString();
                 Directory.CreateDirectory(childPath);
@@ -112,7 +112,7 @@ namespace EMLConverterWizard {
 
         // End of a run, on its worker thread.
         private void c18487134b9d299f70fac7ba4088608ad() {
-            c655068b5fc6a91f5260e3087c3555495 = null;
+            runThread = null;
             Invoke((MethodInvoker)delegate {
                 StatusLabel.Text = "";
                 RefreshLinks();

@@ -18,14 +18,14 @@ public class SourceTreeTests {
         using (MainWindow window = Reach.Open()) {
             // As the Browse files button leaves it: the dialog's choice and the files mode flag.
             window.Get<OpenFileDialog>("OpenFilesDialog").FileName = file;
-            window.Set("c48198ff358b61c19cfedb8d967b21a86", true);
+            window.Set("filesChosen", true);
             Load(window);
             TreeNode machine = window.Get<TreeView>("SourceTreeView").Nodes[0];
             Assert.Equal(Environment.MachineName, machine.Text);
             Assert.Equal(folder, machine.Nodes[0].Tag);
             Assert.Equal(file, machine.Nodes[0].Nodes[0].Tag);
             Assert.StartsWith("book.pdf", window.Get<Label>("StatusLabel").Text);
-            Assert.False(window.Get<bool>("c48198ff358b61c19cfedb8d967b21a86"));
+            Assert.False(window.Get<bool>("filesChosen"));
         }
     }
 
