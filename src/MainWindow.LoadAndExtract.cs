@@ -105,7 +105,7 @@ namespace EMLConverterWizard
 						if(stopRun)
 							return;
 
-						c287e959d74f5cd3df4ce8ecec0dafa39(num);
+						ShowProgress(num);
 						num++;
 
 						string fileName = string.Empty;
@@ -161,7 +161,7 @@ namespace EMLConverterWizard
 									// collection skips this, and every attachment lands flat in
 									// the output folder.
 									folders = collection.GetAsDict(foldersKey);
-									c2b0a744ac9b5d6e60db03260d5fe4a5a(folders, outputFolder);
+									MakeCollectionFolders(folders, outputFolder);
 								}
 							}
 							catch{
@@ -301,7 +301,7 @@ namespace EMLConverterWizard
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9912);
 				message += A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(9981) + OutputFolderTextBox.Text.Trim();
 				string outputPath = OutputFolderTextBox.Text;
-				c18487134b9d299f70fac7ba4088608ad();
+				RunFinished();
 				TopMostMessageBox.Show(message, caption);
 				if(c23aa411b1b8c1b9d2c83ac69a25632e8){
 					message = A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10048);
@@ -368,8 +368,8 @@ namespace EMLConverterWizard
 				if(File.Exists(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10692))){
 					Process tool = Process.Start(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10692), toolArguments);
 					tool.WaitForExit();
-					cfd4eb5f2ff64b4d8dd4c52b9dd05b00d();
-					cf5e07759722f7ee48818fef4e64c37cf();
+					ReloadSettings();
+					RefreshLinks();
 				}
 			}
 			catch{
@@ -409,7 +409,7 @@ namespace EMLConverterWizard
 			}
 		}
 
-		public void Add1(TreeNode treeNodes, string strSource, int iImage, int yImage)
+		public void AddNode(TreeNode treeNodes, string strSource, int iImage, int yImage)
 		{
 			StatusLabel.Text = strSource + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(10955);
 			// The first node added becomes the root and is selected. Later nodes go under the
@@ -439,10 +439,10 @@ namespace EMLConverterWizard
 						int position = path.LastIndexOf('\\');
 						if(position != -1)
 							name = path.Substring(position + 1);
-						// Add1 runs on the UI thread through Invoke and stores the new node in a
+						// AddNode runs on the UI thread through Invoke and stores the new node in a
 						// shared field. The node is read back right after, so the calls must stay
 						// sequential.
-						SourceTreeView.Invoke(new Add(Add1), new object[]{node, name, 23, 23});
+						SourceTreeView.Invoke(new Add(AddNode), new object[]{node, name, 23, 23});
 						TreeNode fileNode = addedNode;
 						fileNode.Tag = path;
 					}
@@ -473,7 +473,7 @@ namespace EMLConverterWizard
 								}
 							}
 							if(found){
-								SourceTreeView.Invoke(new Add(Add1), new object[]{node, name, 2, 2});
+								SourceTreeView.Invoke(new Add(AddNode), new object[]{node, name, 2, 2});
 								TreeNode folderNode = addedNode;
 								folderNode.Tag = path + A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144);
 								AddFolderToTree(path, folderNode);
@@ -493,14 +493,14 @@ namespace EMLConverterWizard
 			try{
 				TreeNode parentNode;
 				if(!filesChosen){
-					SourceTreeView.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
+					SourceTreeView.Invoke(new Add(AddNode), new object[]{null, Environment.MachineName, 0, 0});
 					parentNode = addedNode;
 					string source = strSourceDirectory;
-					SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, source, 2, 2});
+					SourceTreeView.Invoke(new Add(AddNode), new object[]{parentNode, source, 2, 2});
 					parentNode = addedNode;
 					parentNode.Tag = strSourceDirectory;
 					AddFolderToTree(FolderNameTextBox.Text, parentNode);
-					cee103b2988fdc648922a0fb75bbc70c9();
+					LoadFinished();
 				}
 				else{
 					string[] selected = OpenFilesDialog.FileNames;
@@ -509,9 +509,9 @@ namespace EMLConverterWizard
 						int position = selected[0].LastIndexOf('\\');
 						if(position != -1){
 							strSourceDirectory = selected[0].Substring(0, position);
-							SourceTreeView.Invoke(new Add(Add1), new object[]{null, Environment.MachineName, 0, 0});
+							SourceTreeView.Invoke(new Add(AddNode), new object[]{null, Environment.MachineName, 0, 0});
 							parentNode = addedNode;
-							SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, strSourceDirectory, 2, 2});
+							SourceTreeView.Invoke(new Add(AddNode), new object[]{parentNode, strSourceDirectory, 2, 2});
 							parentNode = addedNode;
 							parentNode.Tag = strSourceDirectory;
 
@@ -528,7 +528,7 @@ namespace EMLConverterWizard
 									if(lastFive == A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007))
 										title = title.Remove(title.Length - A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007).Length);
 								}
-								SourceTreeView.Invoke(new Add(Add1), new object[]{parentNode, title, 23, 23});
+								SourceTreeView.Invoke(new Add(AddNode), new object[]{parentNode, title, 23, 23});
 								TreeNode fileNode = addedNode;
 								fileNode.Tag = file;
 							}
@@ -536,7 +536,7 @@ namespace EMLConverterWizard
 						// Only the first selection is kept as the dialog's file name.
 						OpenFilesDialog.FileName = selected[0];
 						firstChosenFile = OpenFilesDialog.FileName;
-						cee103b2988fdc648922a0fb75bbc70c9();
+						LoadFinished();
 					}
 				}
 			}

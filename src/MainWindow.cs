@@ -50,14 +50,14 @@ namespace EMLConverterWizard {
         }
 
         // End of FillTree, on its worker thread: a file choice serves one load.
-        private void cee103b2988fdc648922a0fb75bbc70c9() {
+        private void LoadFinished() {
             Invoke((MethodInvoker)delegate {
                 LoadingLabel.Visible = false;
                 filesChosen = false;
             });
         }
 
-        private bool ConvertToPorfolio() {
+        private bool StartConversion() {
             ArrayList files = new ArrayList();
             void AddFiles(TreeNodeCollection nodes) {
                 foreach (TreeNode node in nodes) {
@@ -92,13 +92,13 @@ namespace EMLConverterWizard {
         }
 
         // Before each file of a run: the folder shown in progress and the file's number.
-        private void c287e959d74f5cd3df4ce8ecec0dafa39(int num) {
+        private void ShowProgress(int num) {
             Invoke((MethodInvoker)delegate { StatusLabel.Text = shownFolder + " " + num; });
         }
 
         // Records the portfolio folder's id with its output path, then makes each child folder
         // (/Child, then each /Next) under it and does the same there.
-        private void c2b0a744ac9b5d6e60db03260d5fe4a5a(PdfDictionary folder, string path) {
+        private void MakeCollectionFolders(PdfDictionary folder, string path) {
             if (folder == null)
                 return;
             folderIds.Add(folder.GetAsNumber(PdfName.Id).IntValue);
@@ -106,12 +106,12 @@ namespace EMLConverterWizard {
             for (PdfDictionary child = folder.GetAsDict(new PdfName("Child")); child != null; child = child.GetAsDict(PdfName.Next)) {
                 string childPath = path + '\\' + child.GetAsString(PdfName.Name).ToUnicodeString();
                 Directory.CreateDirectory(childPath);
-                c2b0a744ac9b5d6e60db03260d5fe4a5a(child, childPath);
+                MakeCollectionFolders(child, childPath);
             }
         }
 
         // End of a run, on its worker thread.
-        private void c18487134b9d299f70fac7ba4088608ad() {
+        private void RunFinished() {
             runThread = null;
             Invoke((MethodInvoker)delegate {
                 StatusLabel.Text = "";
@@ -120,12 +120,8 @@ namespace EMLConverterWizard {
         }
 
         // After the external tool exits: it may have changed the settings.
-        private void cfd4eb5f2ff64b4d8dd4c52b9dd05b00d() {
+        private void ReloadSettings() {
             Settings.Default.Reload();
-        }
-
-        private void cf5e07759722f7ee48818fef4e64c37cf() {
-            RefreshLinks();
         }
 
         private void FolderNameTextBox_DragDrop(object sender, DragEventArgs e) {
@@ -152,7 +148,7 @@ namespace EMLConverterWizard {
 
         private void HyperLinkLabel_Click(object sender, EventArgs e) {
 
-            bool temp = ConvertToPorfolio();
+            bool temp = StartConversion();
             // Links refresh even when conversion returns false.
             RefreshLinks();
         }
