@@ -73,7 +73,7 @@ namespace EMLConverterWizard
 		public void ReadFolderStructure(int num, int iSavingType, string folderPath, string strTreePath, string strCurrentFolder)
 		{
 			try{
-				string sourcePath = strTreePath.ToString();
+				string sourcePath = strTreePath;
 				FileAttributes attributes = File.GetAttributes(sourcePath);
 				bool isFile;
 				// If the attribute text contains the marker string, the path is treated as a
@@ -317,10 +317,8 @@ namespace EMLConverterWizard
 
 		private string GetParentFolder(string path)
 		{
-			string result;
 			int position = path.LastIndexOf(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7144));
-			result = position != -1 ? path.Substring(0, position) : path;
-			return result;
+			return position != -1 ? path.Substring(0, position) : path;
 		}
 
 		private void MainWindowFormClosing(object sender, FormClosingEventArgs e)
@@ -443,8 +441,7 @@ namespace EMLConverterWizard
 						// shared field. The node is read back right after, so the calls must stay
 						// sequential.
 						SourceTreeView.Invoke(new Add(AddNode), new object[]{node, name, 23, 23});
-						TreeNode fileNode = addedNode;
-						fileNode.Tag = path;
+						addedNode.Tag = path;
 					}
 				}
 
@@ -495,8 +492,7 @@ namespace EMLConverterWizard
 				if(!filesChosen){
 					SourceTreeView.Invoke(new Add(AddNode), new object[]{null, Environment.MachineName, 0, 0});
 					parentNode = addedNode;
-					string source = strSourceDirectory;
-					SourceTreeView.Invoke(new Add(AddNode), new object[]{parentNode, source, 2, 2});
+					SourceTreeView.Invoke(new Add(AddNode), new object[]{parentNode, strSourceDirectory, 2, 2});
 					parentNode = addedNode;
 					parentNode.Tag = strSourceDirectory;
 					AddFolderToTree(FolderNameTextBox.Text, parentNode);
@@ -529,8 +525,7 @@ namespace EMLConverterWizard
 										title = title.Remove(title.Length - A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(11007).Length);
 								}
 								SourceTreeView.Invoke(new Add(AddNode), new object[]{parentNode, title, 23, 23});
-								TreeNode fileNode = addedNode;
-								fileNode.Tag = file;
+								addedNode.Tag = file;
 							}
 						}
 						// Only the first selection is kept as the dialog's file name.

@@ -130,11 +130,11 @@ namespace EMLConverterWizard {
             // Only a single dropped path is accepted; dropping several items, or none, shows the
             // error and leaves the remembered folder unchanged.
             if (FoldersDragged.Length != 1) {
-                DialogResult r = MessageBox.Show(this, PDFPortfolioWizard.Properties.Resources.error_only_one_folder);
+                MessageBox.Show(this, Resources.error_only_one_folder);
             }
             else {
                 // Trimmed path becomes the remembered last folder.
-                PDFPortfolioWizard.Properties.Settings.Default.last_used_directory = FoldersDragged[0].Trim();
+                Settings.Default.last_used_directory = FoldersDragged[0].Trim();
             }
        }
 
@@ -148,7 +148,7 @@ namespace EMLConverterWizard {
 
         private void HyperLinkLabel_Click(object sender, EventArgs e) {
 
-            bool temp = StartConversion();
+            StartConversion();
             // Links refresh even when conversion returns false.
             RefreshLinks();
         }
