@@ -16,7 +16,7 @@ namespace EMLConverterWizard
 				string name = entryName.ToUnicodeString();
 				// Entries whose name starts with the prefix read from the string table carry a
 				// numeric folder id between the first character and the first '>'. With a name of
-				// the form "<12>file", characters 1 to 10 are parsed and give 12.
+				// the form "<12>file", characters 1 and 2 are parsed and give 12.
 				if(name.StartsWith(A.c2446f2ab39c6a916b027a69e046a5ba4.c836ca01299a8ae0438856af42cd4aa49(7147))){
 					int closing = name.IndexOf('>');
 					if(closing > 0){
@@ -155,7 +155,7 @@ namespace EMLConverterWizard
 								PdfDictionary collection = catalog.GetAsDict(PdfName.Collection);
 								if(collection != null){
 									// The collection's folder dictionary is handed on together
-									// with the output folder, presumably to fill the id and path
+									// with the output folder, to fill the id and path
 									// lists read by ExtractEmbeddedFile. It must therefore run
 									// before the embedded file loop. A portfolio without a
 									// collection skips this, and every attachment lands flat in
